@@ -629,6 +629,10 @@ namespace BelraLin
     }
   }
 
+  public enum ProgressShow { ReadParams, ProgParams, ReadEvents_50, ReadEvents_100, ReadEvents_400, ReadEvents_All, UploadFw, WifiConnect }
+
+  public enum SignatureID { UNDEFINED, V3_APPL }
+
   public class HexHeader
   {
     public const uint V2_BOOT_SIGNATURE = 0x426F4F74;

@@ -59,10 +59,10 @@ namespace BelraLin
 			cboTipo.Items.Add("BISTABILE");
 			cboTipo.Items.Add("IMPULSIVA");
 
-			// Handler is attached before SelectedIndex is set, so the assignment below already
-			// runs UpDate(true) and writes MONO for this output.
-			cboTipo.SelectedIndexChanged += CboTipo_SelectedIndexChanged;
+			// SelectedIndex is set before the handler is attached, so the output's type in Params
+			// is left as it is until ReInit shows it.
 			cboTipo.SelectedIndex = 0;
+			cboTipo.SelectedIndexChanged += CboTipo_SelectedIndexChanged;
 
 			numTime.ValueChanged += NumTime_ValueChanged;
 		}
@@ -97,9 +97,10 @@ namespace BelraLin
 
 				try
 				{
-					// Both MONO and BI show as index 0; saving then always stores MONO, so BI and
-					// MONO_IMP are not preserved.
-					if ((tp == pOType.MONO) || (tp == pOType.BI))
+					// Both bistable types show as index 0 and both impulsive types as index 1;
+					// saving stores BistabileAperta or InpulsivaInChiuso, so BistabileChiusa and
+					// InpulsivaInAperto are not preserved.
+					if ((tp == pOType.BistabileAperta) || (tp == pOType.BistabileChiusa))
 						cboTipo.SelectedIndex = 0;
 					else
 						cboTipo.SelectedIndex = 1;
@@ -114,20 +115,20 @@ namespace BelraLin
 			else
 			{
 				if (cboTipo.SelectedIndex == 0)
-					_dba.Params.f_500_TipoUscite[_line] = (UInt16)pOType.MONO;
+					_dba.Params.f_500_TipoUscite[_line] = (UInt16)pOType.BistabileAperta;
 				else
-					_dba.Params.f_500_TipoUscite[_line] = (UInt16)pOType.IMPULSO;
+					_dba.Params.f_500_TipoUscite[_line] = (UInt16)pOType.InpulsivaInChiuso;
 			}
 
 			switch ((pOType)(_dba.Params.f_500_TipoUscite[_line]))
 			{
-				case pOType.MONO: case pOType.BI:
+				case pOType.BistabileAperta: case pOType.BistabileChiusa:
 					numTime.Visible = false;
 
 					if (autoUpdate)
 						Utility.SetNum(numTime, 0.0M, 600.0M, 0.0M);
 					break;
-				case pOType.MONO_IMP: case pOType.IMPULSO:
+				case pOType.InpulsivaInAperto: case pOType.InpulsivaInChiuso:
 					numTime.Visible = true;
 
 					if (autoUpdate)
@@ -260,9 +261,9 @@ namespace BelraLin
         public bool ReSave()
         {
             if(cboTipo.SelectedIndex == 0)
-            { _dba.Params.f_500_TipoUscite[_line] = (int)pOType.MONO; }
+            { _dba.Params.f_500_TipoUscite[_line] = (int)pOType.BistabileAperta; }
             else
-            { _dba.Params.f_500_TipoUscite[_line] = (int)pOType.IMPULSO; }
+            { _dba.Params.f_500_TipoUscite[_line] = (int)pOType.InpulsivaInChiuso; }
 
             // Resting state is always saved as 0 whatever was stored.
             _dba.Params.f_502_StatoRiposo[_line] = 0;

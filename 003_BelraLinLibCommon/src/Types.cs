@@ -143,12 +143,13 @@ namespace BelraLin.Lib.Common
     /// Check every use before changing any of them.
     /// </summary>
     public enum  pSType         { None = 0x0, SensoreIR = 0x0C, Contatto = 0x0D }
-    [System.FlagsAttribute] public enum pSFlag { H24 = 0x01, RitardatoIngresso = 0x02, RitandatoUscita = 0x04, Supervisionato = 0x08, Silenzioso = 0x10, Autoesclusione = 0x20 }
+    [System.FlagsAttribute] public enum pSFlag { H24 = 0x01, RitardatoIngresso = 0x02, RitandatoUscita = 0x04, Supervisionato = 0x08, Silenzioso = 0x10, Autoesclusione = 0x20,
+                                                TEST = 0x40, T1BASSO = 0x80, T2BASSO = 0x100, IMPULSIVO = 0x200, NOALLARME = 0x400 }
 
     public enum  pSEvent        { Superv_Batt_Low, Superv_Batt_Ok, Tamper, End_Alarm, Alarm, Programm } 
 
     /// <summary>
-    /// MsgSndRcv sends the message and tries up to Retries times within TimeOut, filling the reply
+    /// MsgSndRcv sends the message and tries up to retry times within milliseconds, filling the reply
     /// into the message; the exact behaviour depends on the implementation.
     /// </summary>
     public interface IComIO
@@ -158,7 +159,7 @@ namespace BelraLin.Lib.Common
         bool Close();
         bool IsOpen();
         bool Logger();
-        bool MsgSndRcv(CBaseMessage IOMsg, int TimeOut, int Retries);
+        bool MsgSndRcv(CBaseMessage IOMsg, int milliseconds = 500, int retry = 1);
     }
 
     public interface IApplyCancel
@@ -166,6 +167,17 @@ namespace BelraLin.Lib.Common
         string ObjectName { get; }
         void Apply();
         void Cancel();
+    }
+
+    public interface ITab
+    {
+        string TabName { get; }
+        void OnComIO(IComIO com);
+        bool OnEnter();
+        bool OnLeave();
+        bool ReLoad(IDatabase dba);
+        bool ReInit();
+        bool ReSave();
     }
 
     #region IDatabase
