@@ -99,9 +99,14 @@ namespace BelraLin
 
         private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            LeavePage();
+            EnterPage();
+        }
+
+        private void LeavePage()
+        {
             foreach (ITab tab in Rows(_page))
                 tab.OnLeave();
-            EnterPage();
         }
 
         private void EnterPage()
@@ -163,8 +168,7 @@ namespace BelraLin
             if (dlg.ShowDialog(this) != DialogResult.OK)
                 return;
 
-            foreach (ITab tab in Rows(_page))
-                tab.OnLeave();
+            LeavePage();
             _dba.SaveFile(_dba, dlg.FileName);
         }
 
@@ -179,8 +183,7 @@ namespace BelraLin
 
         private void BtnProgrammaParametri_Click(object sender, EventArgs e)
         {
-            foreach (ITab tab in Rows(_page))
-                tab.OnLeave();
+            LeavePage();
             new FormProgress(ProgressShow.ProgParams, _dba, _com).ShowDialog(this);
         }
 
