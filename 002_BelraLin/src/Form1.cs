@@ -210,12 +210,11 @@ namespace BelraLin
 
         #region Designer
 
-        private Button AddButton(string text, EventHandler click)
+        private void AddButton(string text, EventHandler click)
         {
             var btn = new Button() { Text = text, AutoSize = true };
             btn.Click += click;
             panelComandi.Controls.Add(btn);
-            return btn;
         }
 
         private void InitializeComponent()
