@@ -55,7 +55,7 @@ namespace BelraLin.Lib.IxroMex
             MemoryStream stream = new MemoryStream();
             BinaryFormatter bf = new BinaryFormatter();
 
-            using (FileStream file = new FileStream(path, FileMode.OpenOrCreate))
+            using (FileStream file = new FileStream(path, FileMode.Create))
             {
                 try
                 {
@@ -893,7 +893,8 @@ namespace BelraLin.Lib.IxroMex
                 }
             }
 
-            Params.f_202_UscitePocket[u - 1] = (ushort)0x0000;
+            // Zero, or a number that is no output, puts the pocket function on no output.
+            Array.Clear(Params.f_202_UscitePocket, 0, Params.f_202_UscitePocket.Length);
             return true;
         }
 

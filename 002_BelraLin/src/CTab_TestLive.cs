@@ -137,6 +137,7 @@ namespace BelraLin
 			{
 				label4.Text = cmd.Last_Sensor.ToString("X8");
 				label4.BackColor = Color.FromArgb(0, 72, 121);
+				_R433.Stop();
 				_R433.Start();
 			}
 

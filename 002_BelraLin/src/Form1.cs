@@ -148,7 +148,7 @@ namespace BelraLin
 
         private void BtnApri_Click(object sender, EventArgs e)
         {
-            var dlg = new OpenFileDialog() { InitialDirectory = CartellaConfigurazioni(), Filter = "Configurazione (*.cfg)|*.cfg" };
+            using var dlg = new OpenFileDialog() { InitialDirectory = CartellaConfigurazioni(), Filter = "Configurazione (*.cfg)|*.cfg" };
             if (dlg.ShowDialog(this) != DialogResult.OK)
                 return;
 
@@ -164,7 +164,7 @@ namespace BelraLin
 
         private void BtnSalva_Click(object sender, EventArgs e)
         {
-            var dlg = new SaveFileDialog() { InitialDirectory = CartellaConfigurazioni(), Filter = "Configurazione (*.cfg)|*.cfg", DefaultExt = "cfg" };
+            using var dlg = new SaveFileDialog() { InitialDirectory = CartellaConfigurazioni(), Filter = "Configurazione (*.cfg)|*.cfg", DefaultExt = "cfg" };
             if (dlg.ShowDialog(this) != DialogResult.OK)
                 return;
 
@@ -177,20 +177,22 @@ namespace BelraLin
         //------------------------------------------------------------------
         private void BtnLeggiParametri_Click(object sender, EventArgs e)
         {
-            if (new FormProgress(ProgressShow.ReadParams, _dba, _com).ShowDialog(this) == DialogResult.OK)
+            using var dlg = new FormProgress(ProgressShow.ReadParams, _dba, _com);
+            if (dlg.ShowDialog(this) == DialogResult.OK)
                 ReLoadRows();
         }
 
         private void BtnProgrammaParametri_Click(object sender, EventArgs e)
         {
             LeavePage();
-            new FormProgress(ProgressShow.ProgParams, _dba, _com).ShowDialog(this);
+            using var dlg = new FormProgress(ProgressShow.ProgParams, _dba, _com);
+            dlg.ShowDialog(this);
         }
 
         private void BtnLeggiEventi_Click(object sender, EventArgs e)
         {
             var modi = new ProgressShow[] { ProgressShow.ReadEvents_50, ProgressShow.ReadEvents_100, ProgressShow.ReadEvents_400, ProgressShow.ReadEvents_All };
-            var dlg = new FormProgress(modi[cboEventi.SelectedIndex], _dba, _com);
+            using var dlg = new FormProgress(modi[cboEventi.SelectedIndex], _dba, _com);
             if (dlg.ShowDialog(this) != DialogResult.OK)
                 return;
 
@@ -205,7 +207,8 @@ namespace BelraLin
 
         private void BtnBattezza_Click(object sender, EventArgs e)
         {
-            new FormBattezzaVendi(_dba, _com).ShowDialog(this);
+            using var dlg = new FormBattezzaVendi(_dba, _com);
+            dlg.ShowDialog(this);
         }
 
         #region Designer

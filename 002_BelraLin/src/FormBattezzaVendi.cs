@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -166,13 +167,14 @@ namespace BelraLin
             num7.Enabled = false;
 
 
-            // The read and save handlers are attached before the automatic read below, which
-            // triggers btnRead.
+            // The read and save handlers are attached before the automatic read below. It calls
+            // the read handler itself: the form is not visible yet, so btnRead.PerformClick would
+            // do nothing.
             btnRead.Click += btnRead_Click;
             btnSave.Click += btnSave_Click;
 
             // Autolettura Parametri
-            btnRead.PerformClick();
+            btnRead_Click(btnRead, EventArgs.Empty);
 
             // Routine di programmazione firmware
             btnUpld.Click += BtnUpld_Click;
@@ -196,7 +198,7 @@ namespace BelraLin
             dir = Path.Combine(dir, Lib.Common.Properties.Resources.DirTarget);
             dir = Path.Combine(dir, Lib.Common.Properties.Resources.DirFirmware);
 
-            OpenFileDialog selezionaFileDlg = new OpenFileDialog();
+            using OpenFileDialog selezionaFileDlg = new OpenFileDialog();
             selezionaFileDlg.InitialDirectory = dir;
             selezionaFileDlg.Title = dir;
             selezionaFileDlg.CheckPathExists = true;
@@ -207,7 +209,7 @@ namespace BelraLin
             if (selezionaFileDlg.ShowDialog() != DialogResult.OK)
                 return;
 
-            var dlg = new FormProgress(ProgressShow.UploadFw, _dba, _com, selezionaFileDlg.FileName);
+            using var dlg = new FormProgress(ProgressShow.UploadFw, _dba, _com, selezionaFileDlg.FileName);
             dlg.StartPosition = FormStartPosition.CenterParent;
             dlg.ShowDialog();
         }
@@ -316,7 +318,7 @@ namespace BelraLin
             }
 
             // Programma i parametri
-            var dlg = new FormProgress(ProgressShow.ProgParams, dbaFile, _com);
+            using var dlg = new FormProgress(ProgressShow.ProgParams, dbaFile, _com);
             dlg.StartPosition = FormStartPosition.CenterParent;
             // Anything other than OK from the progress dialog, including closing it, counts as
             // failure.
@@ -459,7 +461,8 @@ namespace BelraLin
             Utility.SetNum(num7, 5, 70M, 20M);
 
             // Programma i parametri di fabbrica
-            if (!SaveParams())
+            bool programmato = SaveParams();
+            if (!programmato)
                 Fail("Programmazione Parametri di Fabbrica FALLITA");
             else
                 Pass("Programmazione Parametri di Fabbrica COMPLETATA");
@@ -469,7 +472,7 @@ namespace BelraLin
 
             string logMes = string.Format("{0}   {1}   {2}   {3}   {4}",
                                             DateTime.Now.ToShortDateString(),
-                                            "Programmato".PadRight(20),
+                                            (programmato ? "Programmato" : "Non Programmato").PadRight(20),
                                             e2pr_sn,
                                             _e2pr_boot,
                                             _e2pr_appl);
@@ -481,7 +484,8 @@ namespace BelraLin
             // new bench creates it.
             Directory.CreateDirectory(dir_log);
 
-            // One line is added per programming attempt, and the file is created if it is missing.
+            // One line is added per programming attempt, with its outcome, and the file is created
+            // if it is missing.
             File.AppendAllText(Path.Combine(dir_log, "Aries Programmazione.txt"), logMes + Environment.NewLine);
         }
 
@@ -641,10 +645,16 @@ namespace BelraLin
             }
 
             // --- Wifi PASSWORD ---
-            data = "password";
-            buff = System.Text.Encoding.ASCII.GetBytes(data);
+            // Each unit gets its own random password of P1_PSWD_SIZE characters, taken from 32
+            // letters and digits that cannot be mistaken for one another.
+            const string CARATTERI = "ABCDEFGHJKLMNPQRSTUVWXYZ23456789";
+            buff = new byte[P1_PSWD_SIZE];
+            using (var rng = RandomNumberGenerator.Create())
+                rng.GetBytes(buff);
+            for (int n = 0; n < buff.Length; n++)
+                buff[n] = (byte)CARATTERI[buff[n] % CARATTERI.Length];
             // The password field is written as P1_PSWD_SIZE + 6 = 16 bytes, the same length
-            // ReadParams reads back. "password" (8 bytes) is zero-padded to 16.
+            // ReadParams reads back. The 10 characters are zero-padded to 16.
             if (!E2pr_Save(P1_PSWD_ADDR, P1_PSWD_SIZE + 6, buff))
             {
                 return false;

@@ -424,8 +424,9 @@ namespace BelraLin
 
       if (allFF)
       {
-        if (UploadFirmware_BlockErase(block))
-          Application.DoEvents();
+        if (!UploadFirmware_BlockErase(block))
+          return false;
+        Application.DoEvents();
       }
       else
       {

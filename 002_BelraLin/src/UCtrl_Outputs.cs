@@ -150,7 +150,7 @@ namespace BelraLin
 		#region ITab Interface
 		public string TabName
 		{
-			get { return "Uscita " + _line.ToString(); }
+			get { return "Uscita " + (_line + 1).ToString(); }
 		}
 		public void OnComIO(IComIO com)
 		{

@@ -162,7 +162,7 @@ namespace BelraLin
 		}
 		public string TabName
 		{
-			get { return "Wireless " + _line.ToString(); }
+			get { return "Wireless " + (_line + 1).ToString(); }
 		}
 		public void OnComIO(IComIO com)
 		{

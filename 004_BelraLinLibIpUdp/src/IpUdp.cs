@@ -46,7 +46,7 @@ namespace BelraLin.Lib.IpUdp
             {
                 _IsOpen = false;
             }
-            return true;
+            return _IsOpen;
         }
         public bool Close()
         {

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using BelraLin.Lib.IpUdp;
 using BelraLin.Lib.IOMsg;
 using Xunit;
 
@@ -36,6 +38,15 @@ namespace BelraLin.Tests
                 Assert.Equal(seg, read.RxParamsSegment.Skip(16).Take(16).ToArray());
                 Assert.Equal(0, read.RxParamsSegment[0]);
             }
+        }
+
+        [Fact]
+        public void OpenOfAPortThatIsNoNumberReturnsFalse()
+        {
+            var com = new IpUdp(IntPtr.Zero);
+            Assert.False(com.Open("127.0.0.1", "porta"));
+            Assert.False(com.IsOpen());
+            com.Close();
         }
     }
 }

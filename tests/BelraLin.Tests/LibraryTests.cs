@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using BelraLin.Lib.Common;
+using BelraLin.Lib.IOMsg;
 using BelraLin.Lib.IxroMex;
 using Xunit;
 
@@ -24,6 +27,11 @@ namespace BelraLin.Tests
             Assert.Equal(new byte[] { 1, 2, 3 }, rx.RxData);
             // a frame whose length bytes disagree with its size is refused
             Assert.False(new xRcv_BaseMessage(tx.TxDataBuffer.Take(9).ToArray()).IsValid);
+            // and so is a reply whose payload no longer matches its checksum
+            var info = new xCmd_Get_Par_Info();
+            info.RxDataBuffer = new xRsp_Ack(info.MsgID, 0, new byte[] { 0, 8, 0x60, 0 }).TxDataBuffer;
+            info.RxDataBuffer[7] = 9;
+            Assert.False(info.Parse());
         }
 
         [Fact]
@@ -58,11 +66,29 @@ namespace BelraLin.Tests
                 IDatabase back = dba.LoadFile(path);
                 Assert.Equal(0x1A2B, back.Params.f_602_CodiceSensore[4]);
                 Assert.Null(dba.LoadFile(other));
+
+                // a file that holds another type is refused before that type is created
+                using (var file = File.Create(other))
+                    new BinaryFormatter().Serialize(file, new Estraneo());
+                Assert.Null(dba.LoadFile(other));
+                Assert.False(Estraneo.Creato);
             }
             finally
             {
                 File.Delete(path);
                 File.Delete(other);
+            }
+        }
+
+        [Serializable]
+        public class Estraneo
+        {
+            public static bool Creato;
+
+            [OnDeserialized]
+            private void Creando(StreamingContext context)
+            {
+                Creato = true;
             }
         }
 
@@ -77,6 +103,17 @@ namespace BelraLin.Tests
             Assert.Equal("Uscita Attiva/Disattiva Relè", errore);
             Assert.Equal(0, dba.Params.f_504_UscitaFisicaImpianto[0]);
             Assert.Equal(3, dba.Params.f_500_TipoUscite[1]);
+        }
+
+        [Fact]
+        public void PocketRemapWithZeroPutsItOnNoOutput()
+        {
+            var dba = new IxroMex();
+            Assert.True(dba.Remap_U_UscitaPocket(3, out string errore));
+            Assert.Equal(0xAA, dba.Params.f_202_UscitePocket[2]);
+
+            Assert.True(dba.Remap_U_UscitaPocket(0, out errore));
+            Assert.All(dba.Params.f_202_UscitePocket, v => Assert.Equal(0, v));
         }
 
         [Fact]

@@ -102,22 +102,55 @@ namespace BelraLin.Tests
                 Assert.Equal("Lettura Parametri di Fabbrica COMPLETATA", info.Text);
                 Assert.Equal(sn, Device.Field<Label>(form, "lblSN").Text);
                 Assert.Equal("AriesAP-" + sn, Device.Field<Label>(form, "lblWS").Text.TrimEnd('\0'));
+
+                // each unit gets a Wi-Fi password of its own
+                string password = Device.Field<Label>(form, "lblWP").Text.TrimEnd('\0');
+                Device.Field<Button>(form, "btnSave").PerformClick();
+                Device.Field<Button>(form, "btnRead").PerformClick();
+                Assert.Equal(10, password.Length);
+                Assert.NotEqual(password, Device.Field<Label>(form, "lblWP").Text.TrimEnd('\0'));
             }
         }
 
         [Fact]
-        public void FirmwareIsUploadedBlockByBlock()
+        public void BattezzaWithoutAnswerIsLoggedAsNotProgrammed()
         {
-            // three blocks: 0 data, 1 the V3 application header (CodeFirstBlock 1, CodeUsedBlocks 2),
-            // 2 all 0xFF, so it is erased; three bytes hold two address units
+            // never opened: every exchange fails at once
+            using (var form = new FormBattezzaVendi(new IxroMex(), new IpUdp(IntPtr.Zero)))
+            {
+                form.Show();
+                Device.Field<NumericUpDown>(form, "numSn2").Value = 77;
+                Device.Field<Button>(form, "btnSave").PerformClick();
+
+                Assert.Equal("Programmazione Parametri di Fabbrica FALLITA", Device.Field<Label>(form, "lblInfo").Text);
+                string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TorvaDor", "Usb", "Fabbrica", "Aries Programmazione.txt");
+                string line = File.ReadAllLines(log).Last();
+                Assert.Contains("Non Programmato", line);
+                Assert.Contains(DateTime.Now.Year + "000077", line);
+            }
+        }
+
+        /// <summary>
+        /// Three blocks: 0 data, 1 the V3 application header (CodeFirstBlock 1, CodeUsedBlocks 2),
+        /// 2 all 0xFF, so it is erased; three bytes hold two address units. Written encrypted to file.
+        /// </summary>
+        private static byte[] Firmware(string file)
+        {
             byte[] raw = Enumerable.Range(0, 3 * 3072).Select(i => (byte)(i * 7)).ToArray();
             for (int i = 2 * 3072; i < raw.Length; i++)
                 raw[i] = 0xFF;
             uint sig = HexHeader.V3_APPL_SIGNATURE;
             byte[] head = { (byte)sig, (byte)(sig >> 8), 0, (byte)(sig >> 16), (byte)(sig >> 24), 0, 1, 0, 0, 2, 0 };
             Array.Copy(head, 0, raw, 3072, head.Length);
-            string file = Path.GetTempFileName();
             File.WriteAllBytes(file, Crypto.Encrypt(raw, ""));
+            return raw;
+        }
+
+        [Fact]
+        public void FirmwareIsUploadedBlockByBlock()
+        {
+            string file = Path.GetTempFileName();
+            byte[] raw = Firmware(file);
 
             using (var device = new Device())
             {
@@ -127,6 +160,36 @@ namespace BelraLin.Tests
                 Assert.True(device.Stub.Flash[2].All(b => b == 0xFF));
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void FirmwareUploadFailsWhenAnEraseFails()
+        {
+            // block 2 is all 0xFF, and its erase gets no answer
+            string file = Path.GetTempFileName();
+            Firmware(file);
+
+            using (var device = new Device())
+                Assert.Equal(DialogResult.Abort, Device.Run(new FormProgress(ProgressShow.UploadFw, new IxroMex(), new NoEraseOf(2, device.Com), file), 5));
+            File.Delete(file);
+        }
+
+        private class NoEraseOf : IComIO
+        {
+            private readonly int _block;
+            private readonly IComIO _com;
+            public NoEraseOf(int block, IComIO com) { _block = block; _com = com; }
+            public void OnDeviceChange(Message m) { }
+            public bool Open(string PortName, string BaudRate) { return _com.Open(PortName, BaudRate); }
+            public bool Close() { return _com.Close(); }
+            public bool IsOpen() { return _com.IsOpen(); }
+            public bool Logger() { return _com.Logger(); }
+            public bool MsgSndRcv(CBaseMessage IOMsg, int milliseconds = 500, int retry = 1)
+            {
+                if (IOMsg is xCmd_BootLoader_Block_Erase erase && erase.Block == _block)
+                    return false;
+                return _com.MsgSndRcv(IOMsg, milliseconds, retry);
+            }
         }
 
         [Fact]
