@@ -30,9 +30,9 @@ namespace BelraLin.Lib.Common
             {
                 if ((RxDataBuffer == null) || (RxDataBuffer.Length <= OVERHEAD))
                     return null;
-                byte[] pAnsiBuf = new byte[RxDataBuffer.Length - OVERHEAD];
-                Array.Copy(RxDataBuffer, OVERHEAD - 1, pAnsiBuf, 0, pAnsiBuf.Length);
-                return pAnsiBuf;
+                byte[] payload = new byte[RxDataBuffer.Length - OVERHEAD];
+                Array.Copy(RxDataBuffer, OVERHEAD - 1, payload, 0, payload.Length);
+                return payload;
             }
         }
 
@@ -389,7 +389,7 @@ namespace BelraLin.Lib.Common
     public class xRsp_Ack : CBaseMessage
     {
         public xRsp_Ack(CommandIds id, int hdr_2)
-            : base(id, (int)0)
+            : base(id, 0)
         {
             Hdr_1 = (byte)ReturnCode.RSP_ACK;
             Hdr_2 = (byte)hdr_2;
@@ -409,7 +409,7 @@ namespace BelraLin.Lib.Common
     public class xRsp_NAck : CBaseMessage
     {
         public xRsp_NAck(CommandIds id, int hdr_2)
-            : base(id, (int)0)
+            : base(id, 0)
         {
             Hdr_1 = 0x55;
             Hdr_2 = (byte)hdr_2;
@@ -442,13 +442,13 @@ namespace BelraLin.Lib.Common
             // zero.
             for (short n = 0; n != number_of_bytes_to_read; n++)
             {
-                extract = (byte)data_in[offset + n];
+                extract = data_in[offset + n];
                 for (sum = 0x08; sum > 0; sum--)
                 {
-                    byte xyz = (byte)((crc ^ extract) & 0x01);
-                    if (xyz == 0x01)
+                    byte feedback = (byte)((crc ^ extract) & 0x01);
+                    if (feedback == 0x01)
                         crc ^= (byte)CRC.CRC8POLY;
-                    crc >>= 1; crc &= 0x7F; if (xyz == 0x01)
+                    crc >>= 1; crc &= 0x7F; if (feedback == 0x01)
                         crc |= 0x80;
                     extract >>= 1;
                 }
@@ -465,13 +465,13 @@ namespace BelraLin.Lib.Common
 
             for (short n = 0; n != number_of_bytes_to_read; n++)
             {
-                extract = (byte)data_in[n];
+                extract = data_in[n];
                 for (sum = 0x08; sum > 0; sum--)
                 {
-                    byte xyz = (byte)((crc ^ extract) & 0x01);
-                    if (xyz == 0x01)
+                    byte feedback = (byte)((crc ^ extract) & 0x01);
+                    if (feedback == 0x01)
                         crc ^= (byte)CRC.CRC8POLY;
-                    crc >>= 1; crc &= 0x7F; if (xyz == 0x01)
+                    crc >>= 1; crc &= 0x7F; if (feedback == 0x01)
                         crc |= 0x80;
                     extract >>= 1;
                 }
@@ -498,8 +498,8 @@ namespace BelraLin.Lib.Common
 
         private enum CRC
         {
-            CRC8INIT = (int)(0),
-            CRC8POLY = (int)(0x18),
+            CRC8INIT = 0,
+            CRC8POLY = 0x18,
         }
     }
 

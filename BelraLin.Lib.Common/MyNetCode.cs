@@ -85,8 +85,7 @@ namespace BelraLin.Lib.Common
             var serializer = new DataContractSerializer(typeof(MyNetCode));
             memStream.Write(arrBytes, 0, arrBytes.Length);
             memStream.Seek(0, System.IO.SeekOrigin.Begin);
-            Object obj = serializer.ReadObject(memStream);
-            return obj;
+            return serializer.ReadObject(memStream);
         }
         /// <summary>
         /// Writes the encrypted binary first and then a readable text copy. Each file falls back to
@@ -100,23 +99,23 @@ namespace BelraLin.Lib.Common
             dir = Path.Combine(dir, Resources.DirTorvaDor);
             dir = Path.Combine(dir, Resources.DirTarget);
             dir = Path.Combine(dir, Resources.DirConfigurazioni);
-            string dir_old = dir;
+            string dir_bin = dir;
             dir = Path.Combine(dir, "CodiciRete.txt");
-            dir_old = Path.Combine(dir_old, "CodiciRete.bin");
+            dir_bin = Path.Combine(dir_bin, "CodiciRete.bin");
             // Read decrypts with the same passphrase, so both must change together or saved files
             // become unreadable.
             byte[] encr = Crypto.Encrypt(ObjectToByteArray(this), "PASSPHRASE_PLACEHOLDER");
             try
             {
-                File.WriteAllBytes(dir_old, encr);
+                File.WriteAllBytes(dir_bin, encr);
             }
             catch
             {
-                dir_old = System.Windows.Forms.Application.StartupPath;
-                dir_old = Path.Combine(dir_old, "CodiciRete.bin");
+                dir_bin = System.Windows.Forms.Application.StartupPath;
+                dir_bin = Path.Combine(dir_bin, "CodiciRete.bin");
                 try
                 {
-                    File.WriteAllBytes(dir_old, encr);
+                    File.WriteAllBytes(dir_bin, encr);
                 }
                 catch { return false; }
             }

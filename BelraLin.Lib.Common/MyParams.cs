@@ -1372,11 +1372,7 @@ namespace BelraLin.Lib.Common
         private int GetValues(ref byte[] buffer, int indx, byte[] Values)
         {
             for(int i = 0; i < Values.Length; i++)
-            {
-                byte val = 0;
-                val|=buffer[indx++];
-                Values[i] = val;
-            }
+                Values[i] = buffer[indx++];
             return indx;
         }
 
@@ -1390,9 +1386,8 @@ namespace BelraLin.Lib.Common
             {
                 ushort val = 0;
                 val |= buff[indx++];
-                // The cast to int before the shift avoids doing the shift on a byte. The cast back
-                // to ushort then keeps only the 16 bits that were filled.
-                val |= (ushort)((int)buff[indx++] << 8);
+                // The cast to ushort keeps only the 16 bits that were filled.
+                val |= (ushort)(buff[indx++] << 8);
                 Values[i] = val;
             }
             return indx;

@@ -203,7 +203,7 @@ namespace BelraLin.Lib.Common
         bool Remap_U_ReleOnOff(int line, bool impulsiva, out string errore);
         bool Remap_U_ReleOn(int line, out string errore);
         bool Remap_U_ReleOff(int line, out string errore);
-        bool Remap_U_BloccoSpontntanee(int line, out string errore);
+        bool Remap_U_BloccoSpontanee(int line, out string errore);
         bool Remap_U_DisabilitaSensori(int line, out string errore);
         bool Remap_U_UscitaPocket(int u, out string errore);
         bool Remap_U_UscitaAbilitaRep(int u, out string errore);

@@ -83,9 +83,9 @@ namespace BelraLin.Lib.IpUdp
             _logger = null;
         }
 
-        public bool MsgSndRcv(CBaseMessage IOMsg, int TimeOut, int Retries)
+        public bool MsgSndRcv(CBaseMessage IOMsg, int milliseconds, int retry)
         {
-            // The loop always makes three attempts; the TimeOut and Retries arguments are not
+            // The loop always makes three attempts; the milliseconds and retry arguments are not
             // used. Any exception, including a receive that waits past ReceiveTimeout, is logged
             // and leads to the next attempt.
             for (int i = 0; i < 3; ++i)
@@ -125,12 +125,12 @@ namespace BelraLin.Lib.IpUdp
                     if (rx != null)
                     {
                         string buff = new string(Encoding.ASCII.GetChars(rx, 0, rx.Length));
-                        byte[] tmp1 = Encoding.ASCII.GetBytes(buff);
+                        byte[] rxAscii = Encoding.ASCII.GetBytes(buff);
 
                         // The reply is expected as '<' + hex pairs + '>', so the first and last
                         // characters are skipped. Example: "<0A1B>" has length 6, giving offset 1
                         // and length 4, which decodes to {0x0A, 0x1B}.
-                        IOMsg.RxDataBuffer = StringHexToByteArray(tmp1, 1, buff.Length - 2);
+                        IOMsg.RxDataBuffer = StringHexToByteArray(rxAscii, 1, buff.Length - 2);
 
                         if (_logger != null)
                         {

@@ -33,7 +33,6 @@ namespace BelraLin.Lib.IxroMex
 
         public StringBuilder VerificaProgrammazione()
         {
-            StringBuilder sb = new StringBuilder();
             return null;
         }
 
@@ -103,11 +102,9 @@ namespace BelraLin.Lib.IxroMex
                 {
                     file.Seek(0, SeekOrigin.Begin);
 
-                    bf.Binder = (MyDeserializationBinder)new MyDeserializationBinder();
+                    bf.Binder = new MyDeserializationBinder();
 
-                    IDatabase d = (IxroMex)bf.Deserialize(file);
-
-                    return d;
+                    return (IxroMex)bf.Deserialize(file);
                 }
                 catch
                 {
@@ -463,7 +460,7 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_509_NumUscitaDisabSensori[0] == u)
                     Errore = ERR_U_DISABILITA_SENSORI;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 else if ((Params.f_208_ModoAbilitaRep[0] == 1) && (u == 6))
@@ -475,7 +472,7 @@ namespace BelraLin.Lib.IxroMex
                 if (string.IsNullOrEmpty(Errore))
                 {
                     Params.f_503_NumUscitaAttivaImpianto[0] = (ushort)u;
-                    Params.f_500_TipoUscite[u - 1] = (ushort)3;
+                    Params.f_500_TipoUscite[u - 1] = (ushort)pOType.InpulsivaInChiuso;
                     Params.f_501_TempoImpulso[u - 1] = 2000;
                     return true;
                 }
@@ -511,7 +508,7 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_509_NumUscitaDisabSensori[0] == u)
                     Errore = ERR_U_DISABILITA_SENSORI;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 else if ((Params.f_208_ModoAbilitaRep[0] == 1) && (u == 6))
@@ -523,7 +520,7 @@ namespace BelraLin.Lib.IxroMex
                 if (string.IsNullOrEmpty(Errore))
                 {
                     Params.f_504_UscitaFisicaImpianto[0] = (ushort)u;
-                    Params.f_500_TipoUscite[u - 1] = (ushort)0;
+                    Params.f_500_TipoUscite[u - 1] = (ushort)pOType.BistabileAperta;
                     return true;
                 }
                 else
@@ -558,7 +555,7 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_509_NumUscitaDisabSensori[0] == u)
                     Errore = ERR_U_DISABILITA_SENSORI;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 else if ((Params.f_208_ModoAbilitaRep[0] == 1) && (u == 6))
@@ -574,12 +571,12 @@ namespace BelraLin.Lib.IxroMex
                     {
                         if (!impulsiva)
                         {
-                            Params.f_500_TipoUscite[u - 1] = (ushort)0;
+                            Params.f_500_TipoUscite[u - 1] = (ushort)pOType.BistabileAperta;
                             Params.f_501_TempoImpulso[u - 1] = 0;
                         }
                         else
                         {
-                            Params.f_500_TipoUscite[u - 1] = (ushort)3;
+                            Params.f_500_TipoUscite[u - 1] = (ushort)pOType.InpulsivaInChiuso;
                             Params.f_501_TempoImpulso[u - 1] = 5000;
                         }
                     }
@@ -617,7 +614,7 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_509_NumUscitaDisabSensori[0] == u)
                     Errore = ERR_U_DISABILITA_SENSORI;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 else if ((Params.f_208_ModoAbilitaRep[0] == 1) && (u == 6))
@@ -631,7 +628,7 @@ namespace BelraLin.Lib.IxroMex
                     Params.f_506_NumUscitaOnRele[0] = (ushort)u;
                     if (u < 8)
                     {
-                        Params.f_500_TipoUscite[u - 1] = (ushort)3;
+                        Params.f_500_TipoUscite[u - 1] = (ushort)pOType.InpulsivaInChiuso;
                         Params.f_501_TempoImpulso[u - 1] = 2000;
                     }
                     return true;
@@ -668,7 +665,7 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_509_NumUscitaDisabSensori[0] == u)
                     Errore = ERR_U_DISABILITA_SENSORI;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 else if ((Params.f_208_ModoAbilitaRep[0] == 1) && (u == 6))
@@ -682,7 +679,7 @@ namespace BelraLin.Lib.IxroMex
                     Params.f_507_NumUscitaOffRele[0] = (ushort)u;
                     if (u < 8)
                     {
-                        Params.f_500_TipoUscite[u - 1] = (ushort)3;
+                        Params.f_500_TipoUscite[u - 1] = (ushort)pOType.InpulsivaInChiuso;
                         Params.f_501_TempoImpulso[u - 1] = 2000;
                     }
                     return true;
@@ -696,7 +693,7 @@ namespace BelraLin.Lib.IxroMex
             Params.f_507_NumUscitaOffRele[0] = 0;
             return true;
         }
-        public bool Remap_U_BloccoSpontntanee(int u, out string Errore)
+        public bool Remap_U_BloccoSpontanee(int u, out string Errore)
         {
             Errore = "";
             if (u > 0)
@@ -719,7 +716,7 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_509_NumUscitaDisabSensori[0] == u)
                     Errore = ERR_U_DISABILITA_SENSORI;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 else if ((Params.f_208_ModoAbilitaRep[0] == 1) && (u == 6))
@@ -733,7 +730,7 @@ namespace BelraLin.Lib.IxroMex
                     Params.f_508_NumUscitaBloccoSPont[0] = (ushort)u;
                     if (u < 8)
                     {
-                        Params.f_500_TipoUscite[u - 1] = (ushort)0;
+                        Params.f_500_TipoUscite[u - 1] = (ushort)pOType.BistabileAperta;
                     }
                     return true;
                 }
@@ -769,7 +766,7 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_508_NumUscitaBloccoSPont[0] == u)
                     Errore = ERR_U_BLOCCO_SPONTANEE;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 else if ((Params.f_208_ModoAbilitaRep[0] == 1) && (u == 6))
@@ -783,7 +780,7 @@ namespace BelraLin.Lib.IxroMex
                     Params.f_509_NumUscitaDisabSensori[0] = (ushort)u;
                     if (u < 9)
                     {
-                        Params.f_500_TipoUscite[u - 1] = (ushort)0;
+                        Params.f_500_TipoUscite[u - 1] = (ushort)pOType.BistabileAperta;
                     }
                     return true;
                 }
@@ -822,12 +819,12 @@ namespace BelraLin.Lib.IxroMex
                 else if (Params.f_509_NumUscitaDisabSensori[0] == u)
                     Errore = ERR_U_DISABILITA_SENSORI;
 
-                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == (ushort)0xAA))
+                else if ((u <= 8) && (Params.f_202_UscitePocket[u - 1] == 0xAA))
                     Errore = ERR_U_POCKET_RADIO;
 
                 if (string.IsNullOrEmpty(Errore))
                 {
-                    Params.f_500_TipoUscite[u - 1] = (ushort)0;
+                    Params.f_500_TipoUscite[u - 1] = (ushort)pOType.BistabileAperta;
                     if (u == 6)
                     {
                         Params.f_208_ModoAbilitaRep[0] = 1;
@@ -881,14 +878,14 @@ namespace BelraLin.Lib.IxroMex
 
                 if (string.IsNullOrEmpty(Errore))
                 {
-                    Params.f_202_UscitePocket[u - 1] = (ushort)0xAA;
-                    Params.f_500_TipoUscite[u - 1] = (ushort)3;
+                    Params.f_202_UscitePocket[u - 1] = 0xAA;
+                    Params.f_500_TipoUscite[u - 1] = (ushort)pOType.InpulsivaInChiuso;
                     Params.f_501_TempoImpulso[u - 1] = 30000;
                     return true;
                 }
                 else
                 {
-                    Params.f_202_UscitePocket[u - 1] = (ushort)0x0000;
+                    Params.f_202_UscitePocket[u - 1] = 0;
                     return false;
                 }
             }
