@@ -145,7 +145,6 @@ namespace BelraLin
 			Label robj;
 			UInt32 u;
 			float flow, fhigh;
-			String s;
 			Label[] lOut;
 			float[] fOut;
 
@@ -352,7 +351,7 @@ namespace BelraLin
 
 					// The tooltip is reset only when its text changes, which avoids resetting a
 					// balloon that is already showing on every poll.
-					if (name != (string)toolTip1.GetToolTip(W[i]))
+					if (name != toolTip1.GetToolTip(W[i]))
 					{
 						toolTip1.SetToolTip(W[i], name);
 					}
@@ -439,18 +438,15 @@ namespace BelraLin
 			// The raw level is multiplied by the calibration factor, truncated to an integer, then
 			// divided by 10000 to give volts. Example: level 2500 and factor 50000 give 125000000,
 			// which is 12.5 V.
-			flow = (float)((UInt32)(cmd.BattLevel_AVuoto * cmd.BattCalib_Factor) / 10000f);
-			fhigh = (float)((UInt32)(cmd.BattLevel_Carico * cmd.BattCalib_Factor) / 10000f);
+			flow = (UInt32)(cmd.BattLevel_AVuoto * cmd.BattCalib_Factor) / 10000f;
+			fhigh = (UInt32)(cmd.BattLevel_Carico * cmd.BattCalib_Factor) / 10000f;
 
-			s = "";
 			lOut = new Label[] { labelBATV, labelBATC };
 			fOut = new float[]{flow,fhigh};
 
-			s = "Livello Batteria  " + flow.ToString("0.00 V");
-			lOut[0].Text = s;
+			lOut[0].Text = "Livello Batteria  " + flow.ToString("0.00 V");
 
-			s = "Test Batteria";
-			lOut[1].Text = s;
+			lOut[1].Text = "Test Batteria";
 
 			
 			for (int i = 0; i < 2; i++ )

@@ -519,9 +519,9 @@ namespace BelraLin
             decimal d2 = ((decimal)_e2pr_bat2) / 10000;
             decimal d3 = ((decimal)_e2pr_bat3) / 10000;
             decimal d4 = ((decimal)_e2pr_bat4) / 10;
-            decimal d5 = ((decimal)_e2pr_bat5);
-            decimal d6 = ((decimal)_e2pr_bat6);
-            decimal d7 = ((decimal)_e2pr_bat7);
+            decimal d5 = _e2pr_bat5;
+            decimal d6 = _e2pr_bat6;
+            decimal d7 = _e2pr_bat7;
 
             Utility.SetNum(num1, 10, 13.8M, d1);
             Utility.SetNum(num2, 10, 13.8M, d2);

@@ -322,7 +322,7 @@ namespace BelraLin
           return DialogResult.Abort;
 
         xCmd_E2p_Mem_Save cmdSaveM = new xCmd_E2p_Mem_Save(16);
-        cmdSaveM.Address = (ushort)0x0060;
+        cmdSaveM.Address = 0x0060;
         cmdSaveM.Bytes = 16;
         cmdSaveM.DataWrite = _dba.Params.f_000_WifiPassword;
         if (_com.MsgSndRcv(cmdSaveM, milliseconds: 1000, retry: 1) == false)
@@ -402,7 +402,7 @@ namespace BelraLin
 
       if (!_com.MsgSndRcv(cmd, milliseconds: 1000, retry: 1))
         return false;
-      if (cmd.Hdr_1 != 0xAA)
+      if (cmd.Hdr_1 != (byte)ReturnCode.RSP_ACK)
         return false;
 
       progressBarEx1.Value++;
@@ -435,7 +435,7 @@ namespace BelraLin
         xCmd_BootLoader_Block_Init cmdInit = new xCmd_BootLoader_Block_Init();
         if (!_com.MsgSndRcv(cmdInit, milliseconds: 1000, retry: 1))
           return false;
-        if (cmdInit.Hdr_1 != 0xAA)
+        if (cmdInit.Hdr_1 != (byte)ReturnCode.RSP_ACK)
           return false;
 
         int offs = 0;
@@ -452,7 +452,7 @@ namespace BelraLin
           cmdData.DataWrite = seg;
           if (!_com.MsgSndRcv(cmdData, milliseconds: 1000, retry: 1))
             return false;
-          if (cmdData.Hdr_1 != 0xAA)
+          if (cmdData.Hdr_1 != (byte)ReturnCode.RSP_ACK)
             return false;
 
           offs += seg.Length;
@@ -464,7 +464,7 @@ namespace BelraLin
 
         if (!_com.MsgSndRcv(cmdWrite, milliseconds: 1000, retry: 1))
           return false;
-        if (cmdWrite.Hdr_1 != 0xAA)
+        if (cmdWrite.Hdr_1 != (byte)ReturnCode.RSP_ACK)
           return false;
       }
 
@@ -493,16 +493,15 @@ namespace BelraLin
         return DialogResult.Cancel;
       }
 
-      int blocks = rawData.Length / 3072;
-      _Blocks = blocks;
+      _Blocks = rawData.Length / 3072;
 
       byte[] data = new byte[3072];
-      HexHeader headh = new HexHeader(ref rawData);
+      HexHeader header = new HexHeader(ref rawData);
 
-      if (headh.SignatureId != SignatureID.V3_APPL)
+      if (header.SignatureId != SignatureID.V3_APPL)
         return DialogResult.Abort;
 
-      progressBarEx1.Maximum = 2 + headh.CodeUsedBlocks;
+      progressBarEx1.Maximum = 2 + header.CodeUsedBlocks;
       progressBarEx1.Value = 0;
 
       xCmd_Sys_Reset cmdSys = new xCmd_Sys_Reset();
@@ -532,9 +531,9 @@ namespace BelraLin
         return DialogResult.Abort;
 
 
-      // Scrittua firmware: block - header
+      // Scrittura firmware: block - header
 
-      if (!UploadFirmware_BlockErase(headh.CodeFirstBlock))
+      if (!UploadFirmware_BlockErase(header.CodeFirstBlock))
         return DialogResult.Abort;
 
       ushort block = 0;
@@ -542,19 +541,19 @@ namespace BelraLin
       if (!UploadFirmware_BlockWrite(block, data))
         return DialogResult.Abort;
 
-      // Scrittua firmware: block - applicazione
+      // Scrittura firmware: block - applicazione
 
-      for (int i = headh.CodeFirstBlock + 1; i < headh.CodeFirstBlock + headh.CodeUsedBlocks; i++)
+      for (int i = header.CodeFirstBlock + 1; i < header.CodeFirstBlock + header.CodeUsedBlocks; i++)
       {
         Array.Copy(rawData, i * 3072, data, 0, 3072);
         if (!UploadFirmware_BlockWrite(i, data))
           return DialogResult.Abort;
       }
 
-      // Scrittua firmware: block - header
+      // Scrittura firmware: block - header
 
-      Array.Copy(rawData, headh.CodeFirstBlock * 3072, data, 0, 3072);
-      if (!UploadFirmware_BlockWrite(headh.CodeFirstBlock, data))
+      Array.Copy(rawData, header.CodeFirstBlock * 3072, data, 0, 3072);
+      if (!UploadFirmware_BlockWrite(header.CodeFirstBlock, data))
         return DialogResult.Abort;
 
       cmdSys.Cause = ResetCause.ParReload;
@@ -684,7 +683,7 @@ namespace BelraLin
       Offs = 0x0000;
       for (uint b = 0; b < blocks; b++)
       {
-        Offs = (uint)(b * 2048);
+        Offs = b * 2048;
 
         Signature         = GetUInt32(ref _ihexData, Offs + VX_OFFS_SIGNATURE);
         CodeFirstBlock    = GetUInt16(ref _ihexData, Offs + VX_OFFS_CODEFIRSTBLOCK);
@@ -724,16 +723,14 @@ namespace BelraLin
         c[i]=(char)buff[offs++];
       }
 
-      var s = new string(c);
-
-      return s.Trim(new char[] { '\0', });
+      return new string(c).Trim(new char[] { '\0', });
     }
 
     private ushort GetUInt16(ref byte[] buff, uint offs)
     {
       offs += offs / 2;
-      return (ushort)((ushort)(0 | buff[offs    ]) |
-                      (ushort)(buff[offs + 1] << 8));
+      return (ushort)(buff[offs    ] |
+                      (buff[offs + 1] << 8));
     }
 
     private void SetUInt16(ref byte[] buff, uint offs, ushort value)

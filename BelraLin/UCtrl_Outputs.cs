@@ -78,8 +78,8 @@ namespace BelraLin
 			// applied.
 			if (cboTipo.SelectedIndex == 2 || cboTipo.SelectedIndex == 3)
 			{
-				if (numTime.Value < (decimal)0.5)
-					numTime.Value = (decimal)0.5;
+				if (numTime.Value < 0.5M)
+					numTime.Value = 0.5M;
 			}
 		}
 
@@ -194,9 +194,9 @@ namespace BelraLin
             }
             else if (_dba.Params.f_505_NumUscitaOnOffRele[0] == (_line + 1))
             {
-                // For type 3 the label is docked left, leaving room beside it instead of covering
-                // the whole row.
-                if(_dba.Params.f_500_TipoUscite[_line]==3)
+                // For InpulsivaInChiuso the label is docked left, leaving room beside it instead of
+                // covering the whole row.
+                if(_dba.Params.f_500_TipoUscite[_line]==(ushort)pOType.InpulsivaInChiuso)
                 { 
                     lblFunc.Dock = DockStyle.Left;
                 }

@@ -126,10 +126,10 @@ namespace BelraLin
 
                 Enabled = true;
 
-                // Row colour tells sensor types 12 and 13 apart; any other type is silver.
-                if (_dba.Params.f_603_TipoSensore[_line] == 12)
+                // Row colour tells SensoreIR and Contatto apart; any other type is silver.
+                if (_dba.Params.f_603_TipoSensore[_line] == (ushort)pSType.SensoreIR)
                     BackColor = System.Drawing.Color.LightSeaGreen;
-                else if (_dba.Params.f_603_TipoSensore[_line] == 13)
+                else if (_dba.Params.f_603_TipoSensore[_line] == (ushort)pSType.Contatto)
                     BackColor = System.Drawing.Color.Khaki;
                 else
                     BackColor = System.Drawing.Color.Silver;
