@@ -140,19 +140,17 @@ namespace BelraLin.Lib.Common
                     
                     _Hdr_1 = RxDataBuffer[4];
                     _Hdr_2 = RxDataBuffer[5];
-                    byte check_sum = crc8.Crc(RxDataBuffer, 0, RxDataBuffer.Length - 1);
-                    if (check_sum != RxDataBuffer[RxDataBuffer.Length - 1])
-                        return false;
                 }
                 else
                 {
                     MsgID = (CommandIds)id;
                     _Hdr_1 = RxDataBuffer[4];
                     _Hdr_2 = RxDataBuffer[5];
-                    byte check_sum = crc8.Crc(RxDataBuffer, 0, RxDataBuffer.Length - 1);
-                    if (check_sum != RxDataBuffer[RxDataBuffer.Length - 1])
-                        return false;
                 }
+                // The checksum covers every byte before it, as Create writes it.
+                byte check_sum = crc8.Crc(RxDataBuffer, 0, RxDataBuffer.Length - 1);
+                if (check_sum != RxDataBuffer[RxDataBuffer.Length - 1])
+                    return false;
             }
             catch
             {
